@@ -9,7 +9,7 @@ Application.loadedLevelName = args[2];
 GameObject view = new GameObject("view");
 view.AddComponent<Camera>().orthographicSize = 5;
 view.AddComponent<FitUI>().Awake();
-Console.WriteLine("orthographicSize " + view.GetComponent<Camera>().orthographicSize);
+Console.WriteLine(FormattableString.Invariant($"orthographicSize {view.GetComponent<Camera>().orthographicSize}"));
 
 ExternalControlExampleJS control = new GameObject("control").AddComponent<ExternalControlExampleJS>();
 foreach (string path in new[] { "patha", "pathb" })

@@ -49,7 +49,7 @@ namespace UnityEngine
 
 		public void SendMessage(string methodName, object value = null)
 		{
-			Console.WriteLine(name + ": " + methodName + (value == null ? "" : " " + value));
+			Console.WriteLine(FormattableString.Invariant($"{name}: {methodName} {value}").TrimEnd());
 		}
 	}
 
