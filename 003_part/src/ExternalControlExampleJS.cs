@@ -43,7 +43,7 @@ public class ExternalControlExampleJS : MonoBehaviour
 				usePath.SendMessage("Play");
 			}
 			// Stops the active object before swapping, so only one of the two moves at a time.
-			if (GUILayout.Button("SWITCH")) {
+			if (GUILayout.Button("SWITCH") && pathb != null) {
 				usePath.SendMessage("Stop");
 				if(usePath == patha)
 					usePath = pathb;
