@@ -1,4 +1,4 @@
-// Does the engine's part for 003_part's scripts: screen and level from the arguments, one OnGUI frame a line of input.
+// Does the engine's part for the Unity scripts in src/: screen and level from the arguments, one OnGUI frame a line of input.
 using System;
 using System.Reflection;
 using UnityEngine;

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, which is not rebuilt here: only the members that 003_part's
+// Stand-in for the Unity engine, which is not rebuilt here: only the members that the src/
 // scripts call. The host (example/ or a test) sets the screen, the level and the clicked button.
 using System;
 using System.Collections.Generic;
