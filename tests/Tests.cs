@@ -26,10 +26,10 @@ public class Tests
 		ArrOneMessageProtocol protocol = new ArrOneMessageProtocol();
 		protocol.writeUInt8(9);
 		protocol.writeUInt8(9);
-		protocol.writeMsgBegin11();
+		protocol.writeMsgBegin();
 		Assert.Equal(1, protocol.sendPos);
 		Assert.Equal(127, protocol.sendBuffer[0]);
-		protocol.writeMsgEnd22();
+		protocol.writeMsgEnd();
 		Assert.Contains("MsgEnd", output.ToString());
 	}
 

@@ -13,11 +13,11 @@ namespace FirstArrOne
         {
             // These fields are static, so every new instance resets the fill value CompactBuffer
             // uses.
-            stringReadValue = readString2();
-             intReadValue =getReadInt1();
+            stringReadValue = readString();
+             intReadValue =readInt();
         }
 
-        public void writeMsgBegin11(string begin = "MsgBegin")
+        public void writeMsgBegin(string begin = "MsgBegin")
         {
             sendPos = 0;
             writeUInt8((byte)127);
@@ -55,7 +55,7 @@ namespace FirstArrOne
 
             return true;
         }
-        public void writeMsgEnd22(string end = "MsgEnd")
+        public void writeMsgEnd(string end = "MsgEnd")
         {
 
             int len = sendPos + 2;

@@ -26,7 +26,7 @@ namespace ProtocolSpace1
 		/// <summary>
 		/// Reads a 2-byte length and that many UTF-8 bytes; returns the number the string holds, else 0.
 		/// </summary>
-		public int readString2()
+		public int readString()
 		{
 			int length = BinaryPrimitives.ReadUInt16BigEndian(readBuffer.AsSpan(readPos));
 			string text = Encoding.UTF8.GetString(readBuffer, readPos + 2, length);
@@ -35,7 +35,7 @@ namespace ProtocolSpace1
 			return value;
 		}
 
-		public int getReadInt1()
+		public int readInt()
 		{
 			int value = BinaryPrimitives.ReadInt32BigEndian(readBuffer.AsSpan(readPos));
 			readPos = readPos + 4;
