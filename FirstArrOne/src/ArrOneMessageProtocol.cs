@@ -1,7 +1,5 @@
 using ProtocolSpace1;
 using System;
-using System.Data;
-using System.Text;
 
 namespace FirstArrOne
 {
@@ -20,7 +18,7 @@ namespace FirstArrOne
         public void writeMsgBegin(string begin = "MsgBegin")
         {
             sendPos = 0;
-            writeUInt8((byte)127);
+            writeUInt8(127);
         }
         /// <summary>
         /// Moves length bytes from position to the front; position + length must fit in mByte.
